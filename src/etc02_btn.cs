@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Button handler that opens another game's store page.
+/// </summary>
+public class etc02_btn : MonoBehaviour
+{
+		// Use this for initialization
+		void Start ()
+		{
+		
+		}
+		
+		// Update is called once per frame
+		void Update ()
+		{
+		
+		}
+
+		public void Btn_Touch ()
+		{
+				//other game
+				Application.OpenURL ("https://play.google.com/store/apps/details?id=com.quanerix.escalatorbba");
+		}
+}
