@@ -60,10 +60,9 @@ public class Start_Btn : MonoBehaviour
 				
 						//first_playing flag
 						Inisial.first_flg = 1;
-						// Only first_flg is written here; other values are presumably saved
-						// elsewhere, so a crash before that leaves a save marked played but
-						// holding no money key, which then loads as 0.
+						// The starting money is saved with first_flg, so the next start loads it.
 						PlayerPrefs.SetInt ("first_flg", Inisial.first_flg);
+						PlayerPrefs.SetInt ("hold_money", Inisial.hold_money);
 				} else {
 						// Each key read here must match the name used when saving; a mismatched
 						// name silently loads 0, 0.0 or an empty string.
