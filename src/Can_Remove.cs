@@ -32,14 +32,13 @@ public class Can_Remove : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Hides the tapped object one second after pick-up. pick_flg is never set to 1 in this
-        // class, so this block stays idle unless set elsewhere.
+        // Hides the tapped object one second after pick-up; a tap on a can sets pick_flg to 1.
         if(pick_flg == 1)
         {
             second += Time.deltaTime;
             if(second >= 1)
             {
-                collition2d.transform.gameObject.SetActive(false);
+                gameObject.SetActive(false);
                 pick_flg = 0;
             }
         }
@@ -81,6 +80,8 @@ public class Can_Remove : MonoBehaviour
                         bba_anim.SetBool("get_flg", true);
 
                         can_anim.SetBool("pick_flg", true);
+                        pick_flg = 1;
+                        second = 0;
 
                         // Each can is worth 10 and the total is written to PlayerPrefs at once so
                         // it persists.
