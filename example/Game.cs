@@ -31,8 +31,9 @@ public class Game
         PlayerPrefs.Save();
     }
 
+    // The newest shown object of that name (the last dust made), else a hidden one.
     static GameObject Named(string name) =>
-        Engine.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy) ?? Engine.Objects.FirstOrDefault(o => o.name == name);
+        Engine.Objects.LastOrDefault(o => o.name == name && o.activeInHierarchy) ?? Engine.Objects.LastOrDefault(o => o.name == name);
 
     void Click(string name)
     {
