@@ -203,7 +203,7 @@ public static class Scenes
     // The main camera, Inisial first, and the fade panel, which every scene has.
     static GameObject Base()
     {
-        var camera = O("Main Camera", null, 0, 0, "MainCamera");
+        var camera = O("main_camera", null, 0, 0, "MainCamera");
         A<Camera>(camera);
         A<Inisial>(O("Inisial"));
         var panel = O("Panel");

@@ -1,0 +1,105 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class BiteShopTests
+{
+    static int Cans(Play play) => play.Screen().Keys.Count(k => k.StartsWith("can") && k.Length == 5);
+
+    [Fact]
+    public void TappedCanEarns10AndGoesAwayASecondLater()
+    {
+        var play = new Play().Start();
+        play.Do("click btn_bite", "wait 2");
+        var cans = Cans(play);
+        Assert.True(cans > 0);
+        Assert.Equal(cans, Inisial.can_num);
+
+        var printed = play.Do("tap can02", "wait 0.1");
+        Assert.Contains("sound: can_sound", printed);
+        Assert.Equal("001010", play.Money());
+        Assert.Equal((cans - 1, 1010), (Inisial.can_num, Play.SavedInt("hold_money")));
+        Assert.Equal(cans, Cans(play));
+        play.Do("wait 0.9");
+        Assert.Equal(cans - 1, Cans(play));
+        play.Do("tap can02", "wait 0.1");
+        Assert.Equal("001010", play.Money());
+    }
+
+    [Fact]
+    public void TwoCansPickedInTurnBothGoAway()
+    {
+        var play = new Play().Start();
+        play.Do("click btn_bite", "wait 2");
+        var cans = Cans(play);
+        play.Do("tap can02", "tap can06", "tap jihanki", "wait 1.1");
+        Assert.Equal(cans - 2, Cans(play));
+        Assert.False(play.Screen().ContainsKey("can02"));
+        Assert.DoesNotContain("exception", play.All);
+    }
+
+    [Fact]
+    public void VendingMachineVideoBringsTheCansBack()
+    {
+        var play = new Play().Start();
+        play.Do("click btn_bite", "wait 2");
+        foreach (var can in play.Screen().Keys.Where(k => k.StartsWith("can") && k.Length == 5).ToList())
+            play.Do("tap " + can);
+        play.Do("wait 1.1");
+        Assert.Equal(0, Cans(play));
+        Assert.True(play.Screen().ContainsKey("jihanki_cm"));
+
+        Assert.Contains("ad: rewarded video plays", play.Do("tap jihanki_cm", "wait 0.1"));
+        Assert.True(Cans(play) > 0);
+        Assert.Equal(Cans(play), Inisial.can_num);
+        Assert.False(play.Screen().ContainsKey("jihanki_cm"));
+    }
+
+    [Fact]
+    public void VendingMachineWithNoVideoLoadedSaysSo()
+    {
+        var play = new Play(offline: true).Start();
+        play.Do("click btn_bite", "wait 2");
+        Assert.DoesNotContain("ad:", play.Do("tap jihanki_cm", "wait 0.1"));
+        Assert.Contains("動画CMを再生できません", play.Screen()["comment_txt"]);
+    }
+
+    [Fact]
+    public void ShopShowsAFoodsPictureTextAndPriceAndTheCameraSlides()
+    {
+        var play = new Play().Start();
+        play.Do("click btn_shop", "wait 2", "tap food03");
+        var screen = play.Screen();
+        Assert.Contains("sprite=food03", screen["food_pic"]);
+        Assert.Contains(Inisial.food03_text.Replace("\n", "\\n"), screen["food_txt"]);
+        Assert.Contains("text=\"180円\"", screen["food_price"]);
+        Assert.DoesNotContain("not-interactable", screen["buy_btn"]);
+        play.Do("click foodclose_btn");
+        Assert.False(play.Screen().ContainsKey("food_detail"));
+
+        play.Do("tap food18");
+        Assert.Contains("not-interactable", play.Screen()["buy_btn"]);
+        play.Do("click right_arrow", "wait 1.5");
+        Assert.EndsWith("at (5.52, 0)", play.Screen()["main_camera"]);
+        Assert.False(play.Screen().ContainsKey("food_detail"));
+        play.Do("click left_arrow", "wait 1.5");
+        Assert.EndsWith("at (0, 0)", play.Screen()["main_camera"]);
+    }
+
+    [Fact]
+    public void BuyYesAddsTheFoodAndTakesItsPriceNoBuysNothing()
+    {
+        var play = new Play().Start();
+        play.Do("click btn_shop", "wait 2", "tap food03", "click buy_btn");
+        Assert.True(play.Screen().ContainsKey("confirm_text"));
+        play.Do("click yes_btn");
+        Assert.Equal("000820", play.Money());
+        Assert.Equal((1, 1, 820), (Inisial.food03_num, Play.SavedInt("food03_num"), Play.SavedInt("hold_money")));
+        Assert.False(play.Screen().ContainsKey("confirm"));
+
+        play.Do("click buy_btn", "click no_btn");
+        Assert.False(play.Screen().ContainsKey("confirm"));
+        Assert.Equal("000820", play.Money());
+        Assert.Equal(1, Play.SavedInt("food03_num"));
+    }
+}
