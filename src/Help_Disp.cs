@@ -24,6 +24,8 @@ public class Help_Disp : MonoBehaviour
         help_left_btn = GameObject.Find("help_left_btn").gameObject;
         help_right_btn = GameObject.Find("help_right_btn").gameObject;
         help_close_btn = GameObject.Find("helpclose_btn").gameObject;
+        // The scene opens the help on its first page.
+        Inisial.help_page = 1;
         help_pic.SetActive(false);
         help_left_btn.SetActive(false);
         help_right_btn.SetActive(false);

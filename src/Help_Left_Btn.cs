@@ -3,17 +3,13 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Steps one page back through the five help pictures, wrapping from the first page to the fifth.
-/// Its page counter is its own, so it does not follow presses of the right-hand button.
+/// The page counter is Inisial.help_page, shared with the right-hand button.
 /// </summary>
 public class Help_Left_Btn: MonoBehaviour {
 
     GameObject help_pic;
     Image img_help_pic;
 
-    /// <summary>
-    /// Starts at 1 on the assumption that the "help" image shows help01 when the scene opens.
-    /// </summary>
-    int help_page = 1;
     public Sprite help01;
     public Sprite help02;
     public Sprite help03;
@@ -38,26 +34,26 @@ public class Help_Left_Btn: MonoBehaviour {
     /// </summary>
     public void LeftMove_Disp() {
 
-        switch(help_page) {
+        switch(Inisial.help_page) {
             case 1:
                 img_help_pic.sprite = help05;
-                help_page = 5;
+                Inisial.help_page = 5;
                 break;
             case 2:
                 img_help_pic.sprite = help01;
-                help_page = 1;
+                Inisial.help_page = 1;
                 break;
             case 3:
                 img_help_pic.sprite = help02;
-                help_page = 2;
+                Inisial.help_page = 2;
                 break;
             case 4:
                 img_help_pic.sprite = help03;
-                help_page = 3;
+                Inisial.help_page = 3;
                 break;
             case 5:
                 img_help_pic.sprite = help04;
-                help_page = 4;
+                Inisial.help_page = 4;
                 break;
         }
     }

@@ -3,17 +3,13 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Steps one page forward through the five help pictures, wrapping from the fifth page to the
-/// first. It keeps its own page counter, apart from the left-hand button's.
+/// first. The page counter is Inisial.help_page, shared with the left-hand button.
 /// </summary>
 public class Help_Right_Btn: MonoBehaviour {
 
     GameObject help_pic;
     Image img_help_pic;
 
-    /// <summary>
-    /// Assumes help01 is the picture shown when the scene opens.
-    /// </summary>
-    int help_page = 1;
     public Sprite help01;
     public Sprite help02;
     public Sprite help03;
@@ -33,31 +29,31 @@ public class Help_Right_Btn: MonoBehaviour {
     }
 
     /// <summary>
-    /// The page shown and help_page must change together, or the next press skips or repeats a
-    /// page.
+    /// The page shown and Inisial.help_page must change together, or the next press skips or
+    /// repeats a page.
     /// </summary>
     public void RightMove_Disp() {
 
-        switch (help_page) {
+        switch (Inisial.help_page) {
             case 1:
                 img_help_pic.sprite = help02;
-                help_page = 2;
+                Inisial.help_page = 2;
                 break;
             case 2:
                 img_help_pic.sprite = help03;
-                help_page = 3;
+                Inisial.help_page = 3;
                 break;
             case 3:
                 img_help_pic.sprite = help04;
-                help_page = 4;
+                Inisial.help_page = 4;
                 break;
             case 4:
                 img_help_pic.sprite = help05;
-                help_page = 5;
+                Inisial.help_page = 5;
                 break;
             case 5:
                 img_help_pic.sprite = help01;
-                help_page = 1;
+                Inisial.help_page = 1;
                 break;
         }
     }

@@ -53,6 +53,9 @@ public class Inisial : MonoBehaviour {
     // HELPボタン表示状態（0はなし、1はあり）
     public static int help_disp = 0;
 
+    // HELPページ（1〜5）
+    public static int help_page = 1;
+
 
     // RESETボタンフラグ（0はなし、1は表示、2は表示終了）
     public static int reset_flg = 0;

@@ -168,6 +168,8 @@ public class RoomTests
         Assert.Contains("sprite=help05", play.Screen()["help"]);
         play.Do("click help_left_btn");
         Assert.Contains("sprite=help04", play.Screen()["help"]);
+        play.Do("click help_right_btn");
+        Assert.Contains("sprite=help05", play.Screen()["help"]);
 
         play.Do("click helpclose_btn");
         screen = play.Screen();
