@@ -20,6 +20,10 @@ public class BiteShopTests
         Assert.Equal("001010", play.Money());
         Assert.Equal((cans - 1, 1010), (Inisial.can_num, Play.SavedInt("hold_money")));
         Assert.Equal(cans, Cans(play));
+        var collector = Engine.Objects.Last(o => o.name == "bba").GetComponent<Animator>();
+        Assert.True(collector.GetBool("get_flg"));
+        play.Do("anim bba AnimChange");
+        Assert.False(collector.GetBool("get_flg"));
         play.Do("wait 0.9");
         Assert.Equal(cans - 1, Cans(play));
         play.Do("tap can02", "wait 0.1");
