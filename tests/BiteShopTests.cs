@@ -4,14 +4,12 @@ using Xunit;
 
 public class BiteShopTests
 {
-    static int Cans(Play play) => play.Screen().Keys.Count(k => k.StartsWith("can") && k.Length == 5);
-
     [Fact]
     public void TappedCanEarns10AndGoesAwayASecondLater()
     {
         var play = new Play().Start();
         play.Do("click btn_bite", "wait 2");
-        var cans = Cans(play);
+        var cans = play.Cans().Count;
         Assert.True(cans > 0);
         Assert.Equal(cans, Inisial.can_num);
 
@@ -19,13 +17,13 @@ public class BiteShopTests
         Assert.Contains("sound: can_sound", printed);
         Assert.Equal("001010", play.Money());
         Assert.Equal((cans - 1, 1010), (Inisial.can_num, Play.SavedInt("hold_money")));
-        Assert.Equal(cans, Cans(play));
+        Assert.Equal(cans, play.Cans().Count);
         var collector = Engine.Objects.Last(o => o.name == "bba").GetComponent<Animator>();
         Assert.True(collector.GetBool("get_flg"));
         play.Do("anim bba AnimChange");
         Assert.False(collector.GetBool("get_flg"));
         play.Do("wait 0.9");
-        Assert.Equal(cans - 1, Cans(play));
+        Assert.Equal(cans - 1, play.Cans().Count);
         play.Do("tap can02", "wait 0.1");
         Assert.Equal("001010", play.Money());
     }
@@ -35,11 +33,10 @@ public class BiteShopTests
     {
         var play = new Play().Start();
         play.Do("click btn_bite", "wait 2");
-        var cans = Cans(play);
+        var cans = play.Cans().Count;
         play.Do("tap can02", "tap can06", "tap jihanki", "wait 1.1");
-        Assert.Equal(cans - 2, Cans(play));
+        Assert.Equal(cans - 2, play.Cans().Count);
         Assert.False(play.Screen().ContainsKey("can02"));
-        Assert.DoesNotContain("exception", play.All);
     }
 
     [Fact]
@@ -47,15 +44,14 @@ public class BiteShopTests
     {
         var play = new Play().Start();
         play.Do("click btn_bite", "wait 2");
-        foreach (var can in play.Screen().Keys.Where(k => k.StartsWith("can") && k.Length == 5).ToList())
-            play.Do("tap " + can);
+        foreach (var can in play.Cans()) play.Do("tap " + can);
         play.Do("wait 1.1");
-        Assert.Equal(0, Cans(play));
+        Assert.Equal(0, play.Cans().Count);
         Assert.True(play.Screen().ContainsKey("jihanki_cm"));
 
         Assert.Contains("ad: rewarded video plays", play.Do("tap jihanki_cm", "wait 0.1"));
-        Assert.True(Cans(play) > 0);
-        Assert.Equal(Cans(play), Inisial.can_num);
+        Assert.True(play.Cans().Count > 0);
+        Assert.Equal(play.Cans().Count, Inisial.can_num);
         Assert.False(play.Screen().ContainsKey("jihanki_cm"));
     }
 

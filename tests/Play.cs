@@ -52,7 +52,9 @@ public sealed class Play
     {
         int from = output.GetStringBuilder().Length;
         foreach (var line in lines) game.Run(line);
-        return output.ToString().Substring(from);
+        var printed = output.ToString().Substring(from);
+        Assert.DoesNotContain("exception in ", printed);
+        return printed;
     }
 
     /// <summary>The start button, then into the room.</summary>
@@ -77,6 +79,9 @@ public sealed class Play
     public string Scene => Do("show").Split('\n')[0].Substring("scene: ".Length);
 
     public int Count(string name) => Do("show").Split('\n').Count(l => l.StartsWith(name + " "));
+
+    /// <summary>The cans shown in the bite scene.</summary>
+    public List<string> Cans() => Screen().Keys.Where(k => k.StartsWith("can") && k.Length == 5).ToList();
 
     /// <summary>The sprites of digit images, read off as a number: "001000".</summary>
     public string Digits(params string[] names)

@@ -4,8 +4,6 @@ using Xunit;
 
 public class RulesTests
 {
-    static int Cans(Play play) => play.Screen().Keys.Count(k => k.StartsWith("can") && k.Length == 5);
-
     [Fact]
     public void NewGamesMoneyIsThereAtTheNextStart()
     {
@@ -62,15 +60,14 @@ public class RulesTests
     {
         var play = new Play().Start();
         play.Do("click btn_bite", "wait 2", "tap jihanki_cm", "wait 0.1");
-        foreach (var can in play.Screen().Keys.Where(k => k.StartsWith("can") && k.Length == 5).ToList())
-            play.Do("tap " + can);
+        foreach (var can in play.Cans()) play.Do("tap " + can);
         play.Do("wait 1.1");
         var screen = play.Screen();
         Assert.True(screen.ContainsKey("jihanki_cm"));
         Assert.Contains("自販機をタップ", screen["comment_txt"]);
 
         play.Do("click close_btn", "wait 35");
-        Assert.True(Cans(play) > 0);
+        Assert.True(play.Cans().Count > 0);
         Assert.False(play.Screen().ContainsKey("jihanki_cm"));
     }
 

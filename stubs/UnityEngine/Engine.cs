@@ -16,11 +16,7 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original) => ((GameObject)original).Clone();
 
-        public static void Destroy(Object obj)
-        {
-            if (obj is GameObject g) g.destroyed = true;
-            else if (obj is Component c) { c.destroyed = true; c.gameObject.components.Remove(c); }
-        }
+        public static void Destroy(Object obj) => obj.destroyed = true;
 
         internal Object CloneFields() => (Object)MemberwiseClone();
     }
