@@ -46,7 +46,7 @@ public class BiteShopTests
         play.Do("click btn_bite", "wait 2");
         foreach (var can in play.Cans()) play.Do("tap " + can);
         play.Do("wait 1.1");
-        Assert.Equal(0, play.Cans().Count);
+        Assert.Empty(play.Cans());
         Assert.True(play.Screen().ContainsKey("jihanki_cm"));
 
         Assert.Contains("ad: rewarded video plays", play.Do("tap jihanki_cm", "wait 0.1"));
