@@ -80,4 +80,12 @@ public class RulesTests
         play.Do("click food_btn");
         Assert.True(play.Screen().ContainsKey("zero_txt"));
     }
+
+    [Fact]
+    public void MessageReopenedBeforeAnyMessageWasSetIsEmpty()
+    {
+        var play = new Play().Start();
+        play.Do("click btn_bite", "wait 2", "click popup_btn");
+        Assert.Contains("text=\"\"", play.Screen()["comment_txt"]);
+    }
 }

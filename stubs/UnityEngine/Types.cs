@@ -200,7 +200,9 @@ namespace UnityEngine.UI
 
     public class Text : Behaviour
     {
-        public string text = "";
+        string content = "";
+        // As in the engine, a null set here reads back as an empty string.
+        public string text { get { return content; } set { content = value ?? ""; } }
     }
 
     public class Button : Behaviour
