@@ -46,6 +46,7 @@ public class Shop_Btn : MonoBehaviour {
         Inisial.capture_disp = 0;
         Inisial.confirm_disp = 0;
         Inisial.fooddetail_disp = 0;
+        Inisial.detail_disp = 0;
         Inisial.help_disp = 0;
 
         Resources.UnloadUnusedAssets();

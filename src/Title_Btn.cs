@@ -38,6 +38,14 @@ public class Title_Btn : MonoBehaviour
 		btn_sound.Play();
    		start_flg = 1;
    		Inisial.load_scene = 0;
+   		Inisial.popup_disp = 0;
+   		Inisial.reset_disp = 0;
+   		Inisial.foodset_disp = 0;
+   		Inisial.capture_disp = 0;
+   		Inisial.confirm_disp = 0;
+   		Inisial.fooddetail_disp = 0;
+   		Inisial.detail_disp = 0;
+   		Inisial.help_disp = 0;
   		// Starts the fade only when none is running, so an active fade is not restarted.
   		if (Inisial.fade_flg == 0) {
     		Inisial.fade_flg = 2;

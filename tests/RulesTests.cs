@@ -88,4 +88,25 @@ public class RulesTests
         play.Do("click btn_bite", "wait 2", "click popup_btn");
         Assert.Contains("text=\"\"", play.Screen()["comment_txt"]);
     }
+
+    [Fact]
+    public void MessageLeftOpenWhenGoingHomeDoesNotBlockTheVisitorOrTheScreenshot()
+    {
+        var play = Play.Saved(("first_flg", 1), ("food_set", "food03"), ("bba_time", 300f), ("bbatime_disp", 1), ("dust_num", 0), ("bba_getnum", 2)).Start();
+        Assert.True(play.Screen().ContainsKey("comment"));
+        play.Do("click home_btn", "wait 2", "click start_btn", "wait 1", "tap bba48", "wait 3");
+        Assert.True(play.Screen().ContainsKey("chirashi"));
+        Assert.Contains("screenshot: ", play.Do("click capture_btn", "wait 0.2"));
+    }
+
+    [Fact]
+    public void DetailsLeftOpenWhenLeavingTheBookDoNotBlockItNextTime()
+    {
+        var play = Play.Saved(("first_flg", 1), ("bba03_get", 1)).Start();
+        play.Do("click btn_bba", "wait 2", "tap page01_bba03", "wait 0.1", "click btn_room", "wait 2", "click btn_bba", "wait 2");
+        play.Do("tap page01_bba03", "wait 0.1");
+        Assert.True(play.Screen().ContainsKey("detail_bba"));
+        play.Do("click bbaclose_btn", "click right_button", "wait 3");
+        Assert.Equal(2, Inisial.zukan_page);
+    }
 }
