@@ -29,6 +29,15 @@ public class Jihanki_Touch : MonoBehaviour
         RequestRewardBasedVideo();
     }
 
+    // The video object outlives the scene, so the handlers of this component are removed with it.
+    void OnDestroy()
+    {
+        rewardBasedVideo.OnAdLoaded -= HandleRewardBasedVideoLoaded;
+        rewardBasedVideo.OnAdFailedToLoad -= HandleRewardBasedVideoFailedToLoad;
+        rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+        rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
+    }
+
     // Update is called once per frame
     void Update()
     {

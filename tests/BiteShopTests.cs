@@ -47,6 +47,7 @@ public class BiteShopTests
         foreach (var can in play.Cans()) play.Do("tap " + can);
         play.Do("wait 1.1");
         Assert.Empty(play.Cans());
+        play.Do("click btn_room", "wait 2", "click btn_bite", "wait 2");
         Assert.True(play.Screen().ContainsKey("jihanki_cm"));
 
         Assert.Contains("ad: rewarded video plays", play.Do("tap jihanki_cm", "wait 0.1"));

@@ -40,7 +40,11 @@ namespace UnityEngine
         public bool activeInHierarchy =>
             activeSelf && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
-        public void SetActive(bool value) => activeSelf = value;
+        public void SetActive(bool value)
+        {
+            if (destroyed) throw new MissingReferenceException("The object of type 'GameObject' has been destroyed but you are still trying to access it.");
+            activeSelf = value;
+        }
 
         public T GetComponent<T>() where T : class => components.OfType<T>().FirstOrDefault();
         public T[] GetComponents<T>() where T : class => components.OfType<T>().ToArray();
@@ -68,6 +72,11 @@ namespace UnityEngine
             }
             return clone;
         }
+    }
+
+    public class MissingReferenceException : Exception
+    {
+        public MissingReferenceException(string message) : base(message) { }
     }
 
     public class Component : Object
@@ -124,6 +133,7 @@ namespace UnityEngine
 
         public static void Load(string scene)
         {
+            foreach (var b in Scripts().Where(b => b.started).ToList()) Call(b, "OnDestroy");
             foreach (var o in objects) o.destroyed = true;
             objects = new List<GameObject>();
             pending = null;
