@@ -553,15 +553,17 @@ public class Bba_Disp : MonoBehaviour
 		// does not finish.
 		PlayerPrefs.SetInt ("bbatime_disp", Inisial.bbatime_disp);
 
-		// Once all 48 are collected and ending_flg is 1, a visitor is picked at random.
-		// Random.Range with ints excludes the upper bound, so this yields 1 to 47: case 0 and case
-		// 47 are never picked here, and the completion banner and sound do not play again.
+		// Once all 48 are collected and ending_flg is 1, a visitor is picked at random; the pick
+		// is kept apart from bba_getnum, so the collected count stays at 48.
+		// Random.Range with ints excludes the upper bound, so this yields 1 to 47: case 0 is never
+		// picked here.
+		int bba_no = Inisial.bba_getnum;
 		if (Inisial.bba_getnum >= 48 && Inisial.ending_flg == 1) {
-			Inisial.bba_getnum = Random.Range (1, 48);
+			bba_no = Random.Range (1, 48);
 		}
 
 		// 48種類のババアの出現
-		switch (Inisial.bba_getnum) {
+		switch (bba_no) {
 		// Cases are zero-based: bba_getnum 0 marks bba01_get and shows spr_bba01. A count of 48 or
 		// more with ending_flg not 1 matches no case, so nothing is marked, though the sprite is
 		// still shown and the popup raised below.
@@ -887,11 +889,11 @@ public class Bba_Disp : MonoBehaviour
 		Inisial.popup_flg = 1;
 
 		// 次出てくる個体の数値を設定
-		if (Inisial.bba_getnum < 48) {
-			// bba_disp is one-based: after bba_getnum 0 (visitor 01) it becomes 1, which Start
+		if (bba_no < 48) {
+			// bba_disp is one-based: after visitor number 0 (visitor 01) it becomes 1, which Start
 			// maps back to spr_bba01 on the next load. The else branch is only reached when
-			// bba_getnum is already 48 or more.
-			Inisial.bba_disp = Inisial.bba_getnum + 1;
+			// bba_getnum is already 48 or more and no visitor was picked at random.
+			Inisial.bba_disp = bba_no + 1;
 		} else {
 			Inisial.bba_disp = 0;
 		}
@@ -902,8 +904,7 @@ public class Bba_Disp : MonoBehaviour
 		Inisial.bba_time = 0;
 		// 取得数を増やす
 		if (Inisial.bba_getnum < 48) {
-			// Caps the count at 48. The random pick above can lower bba_getnum to 1..47, in which
-			// case it is incremented and saved again from that lower value.
+			// Caps the count at 48.
 			Inisial.bba_getnum += 1;
 			PlayerPrefs.SetInt ("bba_getnum", Inisial.bba_getnum);
 		}

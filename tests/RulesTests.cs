@@ -38,8 +38,9 @@ public class RulesTests
     public void AfterTheEndingVisitorsComeAgainAndLeaveFlyers()
     {
         var play = Play.Saved(("first_flg", 1), ("bba_getnum", 48), ("ending_flg", 1), ("food_set", "food18"), ("bba_time", 30f)).Start();
-        Assert.InRange(Inisial.bba_getnum, 2, 48);
-        Assert.Contains($"sprite=spr_bba{Inisial.bba_getnum:00}", play.Screen()["bba48"]);
+        Assert.Equal((48, 48), (Inisial.bba_getnum, Play.SavedInt("bba_getnum")));
+        Assert.InRange(Inisial.bba_disp, 2, 48);
+        Assert.Contains($"sprite=spr_bba{Inisial.bba_disp:00}", play.Screen()["bba48"]);
 
         play.Do("click close_btn", "tap bba48", "wait 3");
         Assert.Equal("room", play.Scene);
