@@ -10,7 +10,8 @@ public class Inisial : MonoBehaviour {
     public static int hold_money = 1000;
 
     // 餌ボール発射時間
-    public static float houchi_time = 0.0f;
+    // A double, because a float stops adding one frame's time after about 146 hours.
+    public static double houchi_time = 0.0;
 
     // 孵化時間
     public static float bba_time = 0.0f;

@@ -79,7 +79,7 @@ public class Time_Disp : MonoBehaviour
     	Inisial.tvcm_time += Time.deltaTime;
 
     		Inisial.houchi_time += Time.deltaTime;
-    		PlayerPrefs.SetFloat("houchi_time", Inisial.houchi_time);
+    		PlayerPrefs.SetFloat("houchi_time", (float)Inisial.houchi_time);
 
             // セットしてたらスタート
             if (Inisial.food_set != null) {

@@ -29,6 +29,10 @@ public class RoomTests
         var play = Play.Saved(("first_flg", 1), ("hold_money", 12345), ("houchi_time", 3725f)).Start();
         Assert.Equal("012345", play.Money());
         Assert.Equal("0010205", play.Digits("houchi_hour03", "houchi_hour02", "houchi_hour01", "houchi_mini02", "houchi_mini01", "houchi_sec02", "houchi_sec01"));
+
+        play = Play.Saved(("first_flg", 1), ("houchi_time", 1100000f)).Start();
+        play.Do("wait 2");
+        Assert.Equal("3053322", play.Digits("houchi_hour03", "houchi_hour02", "houchi_hour01", "houchi_mini02", "houchi_mini01", "houchi_sec02", "houchi_sec01"));
     }
 
     [Fact]
