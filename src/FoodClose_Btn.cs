@@ -6,6 +6,7 @@ public class FoodClose_Btn : MonoBehaviour {
 	GameObject fooddetail_base;
 	GameObject fooddetail_pic;
 	GameObject fooddetail_txt;
+	GameObject fooddetail_price;
 	GameObject fooddetail_buy;
 	GameObject fooddetail_close;
 	Image img_fooddetail_pic;
@@ -33,6 +34,7 @@ public class FoodClose_Btn : MonoBehaviour {
 		fooddetail_pic = GameObject.Find ("food_pic").gameObject;
 		img_fooddetail_pic = fooddetail_pic.GetComponent <Image> ();
 		fooddetail_txt = GameObject.Find ("food_txt").gameObject;
+		fooddetail_price = GameObject.Find ("food_price").gameObject;
 		fooddetail_buy = GameObject.Find ("buy_btn").gameObject;
 		fooddetail_close = GameObject.Find ("foodclose_btn").gameObject;
 
@@ -43,6 +45,7 @@ public class FoodClose_Btn : MonoBehaviour {
 		fooddetail_base.SetActive (false);
 		fooddetail_pic.SetActive (false);
 		fooddetail_txt.SetActive (false);
+		fooddetail_price.SetActive (false);
 		fooddetail_buy.SetActive (false);
 		fooddetail_close.SetActive (false);
 	}

@@ -11,6 +11,7 @@ public class Left_Move : MonoBehaviour
 		private GameObject fooddetail_base;
 		private GameObject fooddetail_pic;
 		private GameObject fooddetail_txt;
+		private GameObject fooddetail_price;
 		private GameObject fooddetail_buy;
 		private GameObject fooddetail_close;
 
@@ -57,12 +58,14 @@ public class Left_Move : MonoBehaviour
 						fooddetail_base = GameObject.Find ("food_detail").gameObject;
 						fooddetail_pic = GameObject.Find ("food_pic").gameObject;
 						fooddetail_txt = GameObject.Find ("food_txt").gameObject;
+						fooddetail_price = GameObject.Find ("food_price").gameObject;
 						fooddetail_buy = GameObject.Find ("buy_btn").gameObject;
 						fooddetail_close = GameObject.Find ("foodclose_btn").gameObject;
 
 						fooddetail_base.SetActive (false);
 						fooddetail_pic.SetActive (false);
 						fooddetail_txt.SetActive (false);
+						fooddetail_price.SetActive (false);
 						fooddetail_buy.SetActive (false);
 						fooddetail_close.SetActive (false);
 
