@@ -76,6 +76,7 @@ public class Bba48_Touch : MonoBehaviour
                     transform.position = Pos;
                 } else {
                     bacume_flg = 0;
+                    second = 0f;
                     Inisial.bba_bacume = 0;
                     Inisial.bba_disp = 0;
                     PlayerPrefs.SetInt("bba_disp", Inisial.bba_disp);
