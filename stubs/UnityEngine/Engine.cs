@@ -42,7 +42,7 @@ namespace UnityEngine
 
         public void SetActive(bool value)
         {
-            if (destroyed) throw new MissingReferenceException("The object of type 'GameObject' has been destroyed but you are still trying to access it.");
+            if (destroyed) throw new MissingReferenceException(name + " was destroyed with its scene");
             activeSelf = value;
         }
 
