@@ -55,10 +55,8 @@ public class FoodSet_Disp : MonoBehaviour
         foodset_txt = GameObject.Find("food_num").gameObject;
         foodset_set = GameObject.Find("set_btn").gameObject;
         foodset_close = GameObject.Find("foodclose_btn").gameObject;
-        // The field names are crossed with the scene object names. Both objects are always shown
-        // and hidden together here, so the mix-up has no effect on behaviour.
-        foodset_left = GameObject.Find("right_btn").gameObject;
-        foodset_right = GameObject.Find("left_btn").gameObject;
+        foodset_left = GameObject.Find("left_btn").gameObject;
+        foodset_right = GameObject.Find("right_btn").gameObject;
         foodset_zero = GameObject.Find("zero_txt").gameObject;
         txt_foodset = foodset_txt.GetComponent<Text>();
 

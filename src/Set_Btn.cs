@@ -73,8 +73,8 @@ public class Set_Btn : MonoBehaviour
         foodset_txt = GameObject.Find("food_num").gameObject;
         foodset_set = GameObject.Find("set_btn").gameObject;
         foodset_close = GameObject.Find("foodclose_btn").gameObject;
-        foodset_left = GameObject.Find("right_btn").gameObject;
-        foodset_right = GameObject.Find("left_btn").gameObject;
+        foodset_left = GameObject.Find("left_btn").gameObject;
+        foodset_right = GameObject.Find("right_btn").gameObject;
 
         // 餌設定ポップアップを非表示にする
         foodset_base.SetActive(false);
