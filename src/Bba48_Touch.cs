@@ -22,7 +22,7 @@ public class Bba48_Touch : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        bacume_anim = bacume_kanki.GetComponent<Animator>();;
+        bacume_anim = bacume_kanki.GetComponent<Animator>();
         Pos = transform.position;
     }
 

@@ -102,7 +102,7 @@ public class Ending_Disp : MonoBehaviour
       }
       if (second >= 2.5f && scene_flg == 4) {
           comment.SetActive(true);
-          img_comment.sprite = (Sprite)null;
+          img_comment.sprite = null;
           img_comment.sprite = comment03;
           second = 0f;
           scene_flg++;
@@ -178,7 +178,7 @@ public class Ending_Disp : MonoBehaviour
       }
       if (second >= 2f && scene_flg == 16) {
         comment.SetActive(true);
-        img_comment.sprite = (Sprite)null;
+        img_comment.sprite = null;
         img_comment.sprite = comment04;
         second = 0f;
         scene_flg++;
@@ -197,7 +197,7 @@ public class Ending_Disp : MonoBehaviour
       }
       if (second >= 2f && scene_flg == 19) {
         comment.SetActive(true);
-        img_comment.sprite = (Sprite)null;
+        img_comment.sprite = null;
         img_comment.sprite = comment05;
         second = 0f;
         scene_flg++;
@@ -209,7 +209,7 @@ public class Ending_Disp : MonoBehaviour
       }
       if (second >= 2f && scene_flg == 21) {
         comment.SetActive(true);
-        img_comment.sprite = (Sprite)null;
+        img_comment.sprite = null;
         img_comment.sprite = comment06;
 	    bba.SetActive(true);
         second = 0f;

@@ -8,7 +8,6 @@ public class Heart_move : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-		Vector2 pos = this.transform.position;
     }
 
     // Update is called once per frame
