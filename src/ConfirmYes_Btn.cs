@@ -26,8 +26,8 @@ public class ConfirmYes_Btn : MonoBehaviour {
 	/// </summary>
 	public void Close_ConfirmDisp() {
 
-		// Each case has the same shape. For example, with food03 priced at 100 and 500 held, the
-		// result is food03_num one higher and hold_money 400. A new food needs its own case here,
+		// Each case has the same shape. For example, with food01 priced at 100 and 500 held, the
+		// result is food01_num one higher and hold_money 400. A new food needs its own case here,
 		// with a PlayerPrefs key that matches its field name.
 		switch (Inisial.food_tag) {
 			case "food01":
